@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class CameraPonto : MonoBehaviour
 {
+    public Texture2D m_ImageCrosshair;
+
     /// <summary>
     /// Drawn every GUI pass while a crosshair texture is set; centred by subtracting half its size,
     /// e.g. 1920 wide, 64 texture gives x 928.

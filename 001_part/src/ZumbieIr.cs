@@ -2,6 +2,12 @@ using UnityEngine;
 
 public partial class ZumbieIr : MonoBehaviour 
 {	
+	Transform myTransform;
+	Transform alvo;
+	// velocidade de giro e de andar
+	public float VeloToacao = 3;
+	public float velocidade = 2;
+
 	void Awake ()
 	{
 		// cache a referência do Transform dos Monstros

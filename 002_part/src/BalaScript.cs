@@ -66,14 +66,14 @@ public class BalaScript : MonoBehaviour {
 				var decalHitWallObject = (GameObject)Instantiate(decalHitWall, instanciatePoint, instanciateRotation); 				
 				decalHitWallObject.transform.parent = parentToAdd; 
 				Destroy(this.gameObject);
+			} 			
+		} 
 				transform.position = transform.position + moveDirection * Time.deltaTime; 				
 				moveDirection.y -= bulletGravity * Time.deltaTime; 			
-			} 			
 			lifeTime -= Time.deltaTime; 			
 			if (lifeTime < 0) { 				
 				Destroy(this.gameObject); 			
 			} 
-		} 
 	} 
 	
 }

@@ -53,13 +53,13 @@ public class HUD_L4 : MonoBehaviour
 	{
 		Time.timeScale = 1;
 		// Each name registered here matches a method of this class with the same name.
-		NotificationCenter.DefaultCenter.AddObserver(this, "Carregada");
-		NotificationCenter.DefaultCenter.AddObserver(this, "VidaMenos");
-		NotificationCenter.DefaultCenter.AddObserver(this, "PontoMais");
-		NotificationCenter.DefaultCenter.AddObserver(this, "MenosBala");
-		NotificationCenter.DefaultCenter.AddObserver(this, "MenosBalaDois");
-		NotificationCenter.DefaultCenter.AddObserver(this, "MenosBalaTres");
-		NotificationCenter.DefaultCenter.AddObserver(this, "AmmoUmOf");
+		NotificationCenter.DefaultCenter().AddObserver(this, "Carregada");
+		NotificationCenter.DefaultCenter().AddObserver(this, "VidaMenos");
+		NotificationCenter.DefaultCenter().AddObserver(this, "PontoMais");
+		NotificationCenter.DefaultCenter().AddObserver(this, "MenosBala");
+		NotificationCenter.DefaultCenter().AddObserver(this, "MenosBalaDois");
+		NotificationCenter.DefaultCenter().AddObserver(this, "MenosBalaTres");
+		NotificationCenter.DefaultCenter().AddObserver(this, "AmmoUmOf");
 	}
 	
 	void Update ()
@@ -134,10 +134,10 @@ public class HUD_L4 : MonoBehaviour
 			// weapon, then sets the local ammo flags to match.
 			if(GUI.Button (new Rect(Screen.width / 2.3f, Screen.height / 4, (Screen.width) / 6, (Screen.height) / 4), "", "armaum"))
 			{
-				NotificationCenter.DefaultCenter.PostNotification(this, "ArmaUmEnabledOn");	
-				NotificationCenter.DefaultCenter.PostNotification(this, "ArmaDoisEnabledOf");	
-				NotificationCenter.DefaultCenter.PostNotification(this, "ArmaTresEnabledOf");	
-				NotificationCenter.DefaultCenter.PostNotification(this, "ArmaDoisOf");	
+				NotificationCenter.DefaultCenter().PostNotification(this, "ArmaUmEnabledOn");	
+				NotificationCenter.DefaultCenter().PostNotification(this, "ArmaDoisEnabledOf");	
+				NotificationCenter.DefaultCenter().PostNotification(this, "ArmaTresEnabledOf");	
+				NotificationCenter.DefaultCenter().PostNotification(this, "ArmaDoisOf");	
 				this.ammoUm = true;
 				this.ammoTres = false;
 				this.ammoDois = false;
@@ -153,7 +153,7 @@ public class HUD_L4 : MonoBehaviour
 				// The time scale is restored before leaving because it persists into the next
 				// scene.
 				PauseBg = false;
-				PlayerPrefs.SetInt("MapaDois", zumbie);	
+				PlayerPrefs.SetInt("MapaQuatro", zumbie);	
 				Time.timeScale = 1;
 				Application.LoadLevel ("Menu");
 				
@@ -212,7 +212,7 @@ public class HUD_L4 : MonoBehaviour
 	{
 		ammo = ammo - 1;
 		if(ammo <= 0)
-			NotificationCenter.DefaultCenter.PostNotification(this, "Empty");	
+			NotificationCenter.DefaultCenter().PostNotification(this, "Empty");	
 	}
 	/// <summary>
 	/// A reload always sets the count to 30, whatever the starting value of 200.
@@ -226,14 +226,14 @@ public class HUD_L4 : MonoBehaviour
 	{
 		ammoDoisM = ammoDoisM - 1;
 		if(ammoDoisM <= 0)
-			NotificationCenter.DefaultCenter.PostNotification(this, "EmptyDois");	
+			NotificationCenter.DefaultCenter().PostNotification(this, "EmptyDois");	
 	}
 	
 	void MenosBalaTres ()
 	{
 		ammoTresM = ammoTresM - 1;
 		if(ammoTresM <= 0)
-			NotificationCenter.DefaultCenter.PostNotification(this, "EmptyTres");	
+			NotificationCenter.DefaultCenter().PostNotification(this, "EmptyTres");	
 	}
 	
 	void Timer ()

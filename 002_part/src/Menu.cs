@@ -40,6 +40,6 @@ public class Menu : MonoBehaviour
 	{
 		audio.Play ();
 		yield return new WaitForSeconds(0.5f);
-		Application.LoadLevel ("Level_SelectQuatro");
+		Application.LoadLevel ("Level_Select");
 	}
 }
