@@ -54,10 +54,7 @@ namespace UnityEngine
 			foreach (Invoke i in invokes.Where (i => i.due <= Time.time).OrderBy (i => i.due).ToList ()) {
 				if (!invokes.Contains (i))
 					continue;
-				if (i.rate > 0)
-					i.due += i.rate;
-				else
-					invokes.Remove (i);
+				i.due += i.rate;
 				i.owner.Call (i.name, null);
 			}
 			foreach (Routine r in routines.Where (r => r.due <= Time.time).ToList ()) {
