@@ -66,11 +66,12 @@ public class ArmasTests : Jogo
 
 	// Job 10: fire button with reload
 	[Theory]
-	[InlineData (typeof (Tiro_Devices), 1.5f)]
-	[InlineData (typeof (Tiro_Devices1), 0.7f)]
-	public void ReloadingButtonFiresOnNewTouchesAndReloadsAfterEmpty (Type tipo, float recarga)
+	[InlineData (typeof (Tiro_Devices), typeof (HUD_L3), 1.5f)]
+	[InlineData (typeof (Tiro_Devices1), typeof (HUD_L2), 0.7f)]
+	public void ReloadingButtonFiresOnNewTouchesAndReloadsOnceAfterEmpty (Type tipo, Type hudTipo, float recarga)
 	{
-		Hud hud = NovoHud (typeof (Hud));
+		dynamic hud = NovoHud (hudTipo);
+		hud.ammo = 2;
 		AudioSource somRecarga = TesteCena.Objeto<ReloadSong> ("ReloadSong").gameObject.AddComponent<AudioSource> ();
 		dynamic arma = Objeto (tipo);
 		GameObject botao = arma.gameObject;
@@ -84,19 +85,19 @@ public class ArmasTests : Jogo
 		Toque (TouchPhase.Began, 50, 50);
 		Toque (TouchPhase.Stationary, 50, 50);
 		Toque (TouchPhase.Began, 150, 50);
-		Assert.Equal (29, hud.ammo);
+		Assert.Equal (1, hud.ammo);
 		Assert.Single (Copias ("flash"));
 		Assert.Equal (1, botao.GetComponent<AudioSource> ().plays);
-		Post ("Empty");
 		Toque (TouchPhase.Began, 50, 50);
-		Assert.Single (Copias ("bullet"));
-		Assert.True (somRecarga.plays > 0);
+		Toque (TouchPhase.Began, 50, 50);
+		Assert.Equal (2, Copias ("bullet").Length);
 		Run (recarga - 0.1f);
-		Assert.Equal (29, hud.ammo);
+		Assert.Equal (0, hud.ammo);
+		Assert.Equal (1, somRecarga.plays);
 		Run (0.2f);
 		Assert.Equal (30, hud.ammo);
 		Toque (TouchPhase.Began, 50, 50);
-		Assert.Equal (2, Copias ("bullet").Length);
+		Assert.Equal (3, Copias ("bullet").Length);
 	}
 
 	// Job 11: raycast bullet
@@ -126,6 +127,9 @@ public class ArmasTests : Jogo
 	{
 		Balas longe = Objeto (typeof (Balas));
 		longe.tempo = 10;
+		Balas atras = Objeto (typeof (Balas));
+		atras.tempo = 10;
+		atras.transform.rotation = Quaternion.LookRotation (new Vector3 (0, 0, -1));
 		Balas perto = Objeto (typeof (Balas), "Untagged", 0, 5);
 		Corpo (perto, 0.1f, true);
 		Corpo (Objeto (typeof (KillZumbie), "Zumbie", 3, 5), 1);
@@ -134,6 +138,7 @@ public class ArmasTests : Jogo
 		Assert.Equal (5, longe.transform.position.z, 2);
 		Run (0.1f);
 		Assert.False (longe);
+		Assert.False (atras);
 	}
 
 	[Theory]
@@ -148,10 +153,15 @@ public class ArmasTests : Jogo
 		Corpo (bala, 0.1f);
 		bala.sangueZumbie = Engine.Prefab (new GameObject ("sangue"));
 		Component perdida = Objeto (tipo, "Untagged", 0, 10);
+		dynamic naParede = Objeto (tipo, "Untagged", 0, -10);
+		Corpo (naParede, 0.1f);
+		naParede.sangueZumbie = bala.sangueZumbie;
+		Objeto (typeof (Collider), "Untagged", 3, -10).radius = 1;
 		Run (0.1f);
 		Assert.Equal (15, zumbie.vida);
-		Assert.Single (Copias ("sangue"));
+		Assert.Equal (2, Copias ("sangue").Length);
 		Assert.False ((Component)bala);
+		Assert.False ((Component)naParede);
 		Assert.True (perdida);
 		Run (1.1f);
 		Assert.False (perdida);

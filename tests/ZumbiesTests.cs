@@ -89,7 +89,7 @@ public class ZumbiesTests : Jogo
 		Run (0.2f);
 		Assert.False (sangue);
 		Assert.True (bala);
-		Assert.Equal (-300, anglo.transform.rotation.x);
+		Assert.Equal (-0.866f, anglo.transform.forward.y, 3);
 		Assert.Equal (alvo.position, segue.transform.position);
 		Assert.InRange (Vector3.Dot (alvo.forward, segue.transform.forward), 0.999f, 1.001f);
 		Run (0.4f);

@@ -44,8 +44,8 @@ public class BalaScript : MonoBehaviour {
 
 		foreach (RaycastHit hit in hits) {			
 			if (hit.transform.tag == "Zumbie") {
-				// RaycastAll returns hits in no order, and damage lands on each hit nearer than
-				// the best found so far.
+				// RaycastAll returns hits in no order, so only the nearest hit is kept; it takes the
+				// damage below.
 				if (Vector3.Distance (transform.position, hit.point) >= shortTestSoFar) {					
 					continue; 				
 				} 				
@@ -55,14 +55,14 @@ public class BalaScript : MonoBehaviour {
 				instanciateRotation = Quaternion.LookRotation(hit.normal); 				
 				parentToAdd = hit.transform; 				
 				shortTestSoFar = Vector3.Distance (transform.position, hit.point); 				
-				// vida is an int, so the float result is truncated: 1 minus 5 gives -4.
-				hit.transform.GetComponent<KillZumbie>().vida = (int)(hit.transform.GetComponent<KillZumbie>().vida - dano); 				
 				foundHit = true; 			
 			} 		
 		} 	
 		
 		if (foundHit) { 		
 			if (parentToAdd) {				
+				// vida is an int, so the float result is truncated: 1 minus 5 gives -4.
+				parentToAdd.GetComponent<KillZumbie>().vida = (int)(parentToAdd.GetComponent<KillZumbie>().vida - dano); 				
 				var decalHitWallObject = (GameObject)Instantiate(decalHitWall, instanciatePoint, instanciateRotation); 				
 				decalHitWallObject.transform.parent = parentToAdd; 
 				Destroy(this.gameObject);

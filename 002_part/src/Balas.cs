@@ -12,8 +12,8 @@ public class Balas : MonoBehaviour {
 	
 	public virtual void Update () { 
 		transform.Translate(0, 0, speed * Time.deltaTime); 
-		// Removed once its world z reaches tempo, 300 by default.
-		if (transform.position.z >= tempo) { 
+		// Removed once it is tempo from the world origin in any direction, 300 by default.
+		if (transform.position.magnitude >= tempo) { 
 			Destroy(this.gameObject); 
 		} 
 	} 

@@ -40,10 +40,11 @@ public class Bullet_Devices : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// This expects the hit object to carry a KillZumbie3 component. Hitting an object without one
-	/// fails here, before the blood effect spawns and before the bullet is destroyed.
+	/// The hit object loses dano when it carries a KillZumbie3 component; blood spawns and the
+	/// bullet is destroyed whatever it hits.
 	/// </summary>
 	public virtual void  OnCollisionEnter ( Collision bullets ){
+		if(bullets.transform.GetComponent(typeof(KillZumbie3)))
 		((KillZumbie3)bullets.transform.GetComponent(typeof(KillZumbie3))).vida = ((KillZumbie3)bullets.transform.GetComponent(typeof(KillZumbie3))).vida - dano;
 		Instantiate(sangueZumbie,transform.position,transform.rotation);
 		Destroy(gameObject.gameObject);

@@ -44,10 +44,11 @@ public virtual void Start () {
 	
  
 	/// <summary>
-	/// Expects the collided object to carry KillZumbie. It applies dano, spawns blood at the
-	/// bullet, and then removes the bullet.
+	/// Applies dano when the collided object carries KillZumbie, spawns blood at the bullet, and
+	/// then removes the bullet.
 	/// </summary>
 	public virtual void OnCollisionEnter (Collision bullets) { 	
+		if (bullets.transform.GetComponent<KillZumbie>())
 		bullets.transform.GetComponent<KillZumbie>().vida = bullets.transform.GetComponent<KillZumbie>().vida - dano;
 		Instantiate(sangueZumbie, transform.position, transform.rotation);
 		Destroy(this.gameObject);	

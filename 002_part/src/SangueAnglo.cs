@@ -8,10 +8,10 @@ public class SangueAnglo : MonoBehaviour{
 	// Use this for initialization
 	public virtual void Start (){
 	
-		// x here is a raw quaternion component, not an angle in degrees.
-		Quaternion rotation = transform.rotation;
+		// x here is the tilt about the x axis in degrees: -300 tilts the blood 60 degrees.
+		Vector3 rotation = transform.eulerAngles;
 		rotation.x = -300;
-		transform.rotation = rotation;
+		transform.eulerAngles = rotation;
 	}
 	
 	// Update is called once per frame

@@ -20,6 +20,7 @@ public class Tiro_Devices : MonoBehaviour
 	public GameObject bulletSpawn;
 	public GameObject muzzelFlash;
 	public Transform pontoFlash;
+	bool recarregando;
 	
 	
 	
@@ -43,9 +44,8 @@ public class Tiro_Devices : MonoBehaviour
 			}
 		}
 		}
-		// While armaUm is false, every frame starts another reload coroutine until the first one
-		// completes.
-		if(armaUm == false){
+		// While armaUm is false, one reload coroutine starts; no other starts until it completes.
+		if(armaUm == false && !recarregando){
 		StartCoroutine(Carregando());
 		}
 	}
@@ -56,11 +56,13 @@ public class Tiro_Devices : MonoBehaviour
 	}
 	
 	public virtual IEnumerator  Carregando (){
+		recarregando = true;
 		NotificationCenter.DefaultCenter().PostNotification(this,"CarregadaSon");
 		// This is 1.5 seconds of scaled time, so the reload stalls while the game is paused.
 		yield return new WaitForSeconds (1.5f);
 		NotificationCenter.DefaultCenter().PostNotification(this,"Carregada");
 		armaUm = true;
 		carregada = true;
+		recarregando = false;
 	}
 }

@@ -20,6 +20,7 @@ public class Tiro_Devices1 : MonoBehaviour
 	public GameObject bulletSpawn;
 	public GameObject muzzelFlash;
 	public Transform pontoFlash;
+	bool recarregando;
 	
 	
 	
@@ -44,9 +45,9 @@ public class Tiro_Devices1 : MonoBehaviour
 			}
 		}
 		}
-		// armaUm goes false only through Empty. Each frame while it stays false starts another
-		// Carcargando coroutine, until one finishes the 0.7-second wait.
-		if(armaUm == false){
+		// armaUm goes false only through Empty. The first frame it is false starts one Carregando
+		// coroutine, and no other starts until it finishes the 0.7-second wait.
+		if(armaUm == false && !recarregando){
 		StartCoroutine(Carregando());
 		}
 	}
@@ -61,10 +62,12 @@ public class Tiro_Devices1 : MonoBehaviour
 	/// allows firing again.
 	/// </summary>
 	public virtual IEnumerator  Carregando (){
+		recarregando = true;
 		NotificationCenter.DefaultCenter().PostNotification(this,"CarregadaSon");
 		yield return new WaitForSeconds (0.7f);
 		NotificationCenter.DefaultCenter().PostNotification(this,"Carregada");
 		armaUm = true;
 		carregada = true;
+		recarregando = false;
 	}
 }

@@ -128,6 +128,18 @@ namespace UnityEngine
 			set { rotation = Quaternion.LookRotation (value); }
 		}
 
+		// The angles in degrees that Quaternion.Euler turns back into this rotation.
+		public Vector3 eulerAngles {
+			get {
+				Quaternion q = rotation;
+				float x = (float)Math.Asin (Math.Max (-1, Math.Min (1, 2 * (q.w * q.x - q.y * q.z))));
+				float y = (float)Math.Atan2 (2 * (q.x * q.z + q.w * q.y), 1 - 2 * (q.x * q.x + q.y * q.y));
+				float z = (float)Math.Atan2 (2 * (q.x * q.y + q.w * q.z), 1 - 2 * (q.x * q.x + q.z * q.z));
+				return new Vector3 (x, y, z) * (180 / (float)Math.PI);
+			}
+			set { rotation = Quaternion.Euler (value.x, value.y, value.z); }
+		}
+
 		public void Rotate (float x, float y, float z) { rotation = rotation * Quaternion.Euler (x, y, z); }
 		public void Translate (float x, float y, float z) { position = position + rotation * new Vector3 (x, y, z); }
 	}
